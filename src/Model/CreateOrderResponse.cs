@@ -1,0 +1,9 @@
+using System.Xml.Serialization;
+
+namespace Brineria.API.Client.Model
+{
+    /// <remarks/>
+    public class CreateOrderResponse
+    {
+    }
+}

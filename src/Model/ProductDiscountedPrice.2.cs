@@ -1,0 +1,16 @@
+namespace Brineria.API.Client.Model
+{
+    /// <summary>
+    /// Result of a discounted price lookup for a single SKU.
+    /// </summary>
+    public class ProductDiscountedPrice
+    {
+        public string Sku { get; set; }
+
+        public decimal DiscountedPrice { get; set; }
+
+        public ProductDiscountedPrice()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+
+namespace Brineria.API.Client.Model
+{
+    /// <summary>
+    /// Main image URL plus any alternates for one SKU.
+    /// </summary>
+    public class ProductImageUrls
+    {
+        public string Sku { get; set; }
+
+        public string Main { get; set; }
+
+        public List<string> AlternateImages { get; set; }
+
+        public ProductImageUrls()
+        {
+        }
+    }
+}
