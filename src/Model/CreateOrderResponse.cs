@@ -5,5 +5,7 @@ namespace Brineria.API.Client.Model
     /// <remarks/>
     public class CreateOrderResponse
     {
+        /// <remarks/>
+        public string OrderNumber { get; set; }
     }
 }

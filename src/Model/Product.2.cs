@@ -7,19 +7,11 @@ namespace Brineria.API.Client.Model
     /// Product record returned by the product lookups; prices, quantities and dimensions are
     /// nullable, so null means no value was returned.
     /// </summary>
-    public class Product
+    public partial class Product
     {
         public Product()
         {
         }
-
-        public string Sku { get; set; }
-
-        public string Name { get; set; }
-
-        public string Upc { get; set; }
-
-        public string ManufacturerNumber { get; set; }
 
         public string Description { get; set; }
 
@@ -47,8 +39,6 @@ namespace Brineria.API.Client.Model
         /// Non-nullable, so a missing date deserializes as DateTime.MinValue rather than null.
         /// </summary>
         public DateTime DateCreated { get; set; }
-
-        public DateTime DateModified { get; set; }
 
         public bool Discontinued { get; set; }
 

@@ -5,19 +5,7 @@ using System.Linq;
 
 namespace Brineria.API.Client.Model
 {
-    /// <summary>
-    /// Page wrapper for GetProducts; the list is named Items here, not Products.
-    /// </summary>
-    public class ProductResults
-    {
-        public int PageNumber { get; set; }
-        public int PageSize { get; set; }
-        public int TotalItems { get; set; }
-        public int TotalPages { get; set; }
-        public List<Product> Items { get; set; }
-    }
-
-    public class Product
+    public partial class Product
     {
         /// <summary>
         /// Newtonsoft throws on deserialization if the JSON has no Sku.

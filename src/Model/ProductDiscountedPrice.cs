@@ -7,5 +7,9 @@ namespace Brineria.API.Client.Model
     {
         public string Sku { get; set; }
         public decimal DiscountedPrice { get; set; }
+
+        public ProductDiscountedPrice()
+        {
+        }
     }
 }

@@ -5,7 +5,7 @@ namespace Brineria.API.Client.Model
     /// <summary>
     /// Main image URL plus any alternates for one SKU.
     /// </summary>
-    public class ProductImageUrls
+    public partial class ProductImageUrls
     {
         public string Sku { get; set; }
 

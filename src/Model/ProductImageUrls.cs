@@ -3,7 +3,7 @@ namespace Brineria.API.Client.Model
     /// <summary>
     /// Holds one URL for each image size.
     /// </summary>
-    public class ProductImageUrls
+    public partial class ProductImageUrls
     {
         public string MicroImageUrl { get; set; }
 
