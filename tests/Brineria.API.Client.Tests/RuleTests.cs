@@ -6,7 +6,7 @@ using Xunit;
 namespace Brineria.API.Client.Tests
 {
     /// <summary>
-    /// The rules and error paths that the jobs rest on.
+    /// The rules and error paths that the endpoint calls rest on.
     /// </summary>
     [Collection("Stub")]
     public class RuleTests
@@ -43,7 +43,7 @@ namespace Brineria.API.Client.Tests
         [Fact]
         public void OrderWithoutShippingAddress_IsRefused()
         {
-            var order = JobTests.NewOrder("EXT-NO-ADDRESS");
+            var order = EndpointTests.NewOrder("EXT-NO-ADDRESS");
             order.ShippingAddress = null;
 
             var response = new OrderAPI().CreateOrder(order);

@@ -5,10 +5,10 @@ using Xunit;
 namespace Brineria.API.Client.Tests
 {
     /// <summary>
-    /// One test a job, through the library's endpoint classes against the stub service's data.
+    /// One test for each thing the endpoint classes offer, against the stub service's data.
     /// </summary>
     [Collection("Stub")]
-    public class JobTests
+    public class EndpointTests
     {
         internal static CreateOrderRequest NewOrder(string externalOrderNumber) => new CreateOrderRequest
         {
